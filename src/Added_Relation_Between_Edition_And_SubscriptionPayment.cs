@@ -1,0 +1,19 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Peltafen.Compliance.Migrations
+{
+    public partial class Added_Relation_Between_Edition_And_SubscriptionPayment : Migration
+    {
+        /// <summary>
+        /// Makes no schema change. It is still recorded in history so the migration chain stays in
+        /// sequence.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Abp.EntityFrameworkCore;
+using Peltafen.Compliance.EntityFrameworkCore;
+
+namespace Peltafen.Compliance.Migrations
+{
+    [DbContext(typeof(ComplianceDbContext))]
+    [Migration("20170914084815_Invoice_Changes")]
+    partial class Invoice_Changes
+    {
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            modelBuilder
+                .HasAnnotation("ProductVersion", "1.1.0-rtm-22752");
+        }
+    }
+}

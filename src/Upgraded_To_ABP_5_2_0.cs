@@ -1,0 +1,18 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Peltafen.Compliance.Migrations
+{
+    public partial class Upgraded_To_ABP_5_2_0 : Migration
+    {
+        /// <summary>
+        /// Makes no schema change. It is still recorded in the migrations history.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+    }
+}
