@@ -768,7 +768,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			// whole model. A name such as "AbpTxFields-X[G]" becomes "AbpTxFields", and "G"
 			// becomes the group value of a shared FlagT<string> type registered under the original
 			// name.
-			foreach (var entityType in modelBuilder.Model.GetEntityTypes())
+			foreach (var entityType in modelBuilder.Model.GetEntityTypes().ToList())
 			{
 				var tableName = entityType.GetTableName();
 				if (tableName.StartsWith("AbpTxFields-"))

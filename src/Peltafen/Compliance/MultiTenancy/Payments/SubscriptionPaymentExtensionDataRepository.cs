@@ -13,6 +13,11 @@ namespace Peltafen.Compliance.MultiTenancy.Payments
     /// </summary>
     public class SubscriptionPaymentExtensionDataRepository : ComplianceRepositoryBase<SubscriptionPaymentExtensionData, long>, ISubscriptionPaymentExtensionDataRepository
     {
+        public SubscriptionPaymentExtensionDataRepository(IDbContextProvider<ComplianceDbContext> dbContextProvider)
+            : base(dbContextProvider)
+        {
+        }
+
         public async Task<string> GetExtensionDataAsync(long subscriptionPaymentId, string key)
         {
             // Returns null when the payment has no row for this key.

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Abp.EntityFrameworkCore;
 using Abp.Extensions;
+using Abp.Linq.Extensions;
 using Abp.Runtime.Security;
 using Peltafen.Compliance.EntityFrameworkCore;
 using Peltafen.Compliance.EntityFrameworkCore.Repositories;
@@ -16,6 +18,11 @@ namespace Peltafen.Compliance.MultiTenancy.Payments
     /// </summary>
     public class SubscriptionPaymentRepository : ComplianceRepositoryBase<SubscriptionPayment, long>, ISubscriptionPaymentRepository
     {
+        public SubscriptionPaymentRepository(IDbContextProvider<ComplianceDbContext> dbContextProvider)
+            : base(dbContextProvider)
+        {
+        }
+
         public async Task<SubscriptionPayment> GetByGatewayAndPaymentIdAsync(SubscriptionPaymentGatewayType gateway, string paymentId)
         {
             // The gateway is part of the match because external ids are only unique within one
@@ -44,6 +51,15 @@ namespace Peltafen.Compliance.MultiTenancy.Payments
             return payments
                 .OrderByDescending(x => x.EditionPaymentType == EditionPaymentType.BuyNow ? x.ModifionTime : x.PaymentDate)
                 .FirstOrDefault();
+        }
+
+        private async Task<List<SubscriptionPayment>> GetLastPaymentsAsync(int tenantId, SubscriptionPaymentGatewayType? gateway, bool? isRecurring)
+        {
+            return await GetAll()
+                .Where(p => p.TenantId == tenantId)
+                .WhereIf(gateway.HasValue, p => p.Gateway == gateway.Value)
+                .WhereIf(isRecurring.HasValue, p => p.IsRecurring == isRecurring.Value)
+                .ToListAsync();
         }
     }
 }

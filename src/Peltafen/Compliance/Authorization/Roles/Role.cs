@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Authorization.Roles
+{
+    public class Role : Entity
+    {
+    }
+}

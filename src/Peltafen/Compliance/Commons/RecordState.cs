@@ -1,0 +1,8 @@
+namespace Peltafen.Compliance.Commons
+{
+    public enum RecordState
+    {
+        Active,
+        Inactive
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Data.Capture
+{
+    public class ImportProcessPosition : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Editions
+{
+    public class SubscribableEdition : Entity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.LdiModule
+{
+    public class HostSourceKind : Entity
+    {
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.People.Customers
+{
+    public class CustomerDocument : Entity
+    {
+    }
+}

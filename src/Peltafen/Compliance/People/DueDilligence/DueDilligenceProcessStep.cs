@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.People.DueDilligence
+{
+    public class DueDilligenceProcessStep : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.People.Structures
+{
+    public class CorporateStructure : Entity
+    {
+    }
+}

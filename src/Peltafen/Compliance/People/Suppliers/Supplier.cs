@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.People.Suppliers
+{
+    public class Supplier : Entity
+    {
+    }
+}

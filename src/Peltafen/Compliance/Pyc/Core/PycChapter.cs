@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Pyc.Core
+{
+    public class PycChapter : Entity
+    {
+    }
+}

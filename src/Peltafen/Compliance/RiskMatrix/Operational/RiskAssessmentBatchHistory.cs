@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.RiskMatrix.Operational
+{
+    public class RiskAssessmentBatchHistory : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.RoModule.Operational
+{
+    public class RoRiskMapEvaluationSystemLog : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.RoModule.Parametrization
+{
+    public class RoRelationControlRisk : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Sos.Core.Entities
+{
+    public class SosCaptureBusinessRulesProcessControl : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.SosModule.Banking
+{
+    public class SosBankingOperacion : Entity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.SosModule.Cva
+{
+    public class SosCvaOperacionDeletion : Entity
+    {
+    }
+}

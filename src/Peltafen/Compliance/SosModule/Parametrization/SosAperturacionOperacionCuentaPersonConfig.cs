@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.SosModule.Parametrization
+{
+    public class SosAperturacionOperacionCuentaPersonConfig : Entity
+    {
+    }
+}
