@@ -19,7 +19,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
             // unless the legacy timestamp behavior is on.
             AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
 
-            var connectionString = args != null && args.Length > 0
+            var connectionString = args.Length > 0
                 ? args[0]
                 : Environment.GetEnvironmentVariable("ConnectionStrings__Default") ?? DefaultConnectionString;
 
