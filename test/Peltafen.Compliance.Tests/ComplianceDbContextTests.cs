@@ -69,8 +69,11 @@ namespace Peltafen.Compliance.Tests
             using (var context = NewContext())
             {
                 context.Flags.Add(new Flag { Grupo = "Internals", Clave = "Maintenance", Valor = "on", RecordState = RecordState.Inactive });
-                context.Set<FlagT<string>>(InternalsGroup).Add(new FlagT<string> { Grupo = "Internals", Clave = "Maintenance", Valor = "off" });
+                context.Set<FlagT<string>>(InternalsGroup).Add(new FlagT<string> { Clave = "Maintenance", Valor = "off" });
                 context.SaveChanges();
+
+                Assert.Equal(new[] { "Internals" }, context.Database
+                    .SqlQuery<string>($"SELECT \"Grupo\" AS \"Value\" FROM \"AbpTxFields-Flags[Internals]\"").ToList());
 
                 Assert.Equal(new[] { "Inactive" }, context.Database
                     .SqlQuery<string>($"SELECT \"RecordState\" AS \"Value\" FROM \"AbpTxFields\"").ToList());

@@ -792,7 +792,8 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 							tb.Property<string>(nameof(FlagT<string>.Grupo))
 								.IsUnicode(false)
 								.HasMaxLength(ComplianceConsts.MaxFlagGrouderLength)
-								.HasDefaultValue(grupo);
+								.HasDefaultValue(grupo)
+								.HasValueGenerator<Microsoft.EntityFrameworkCore.ValueGeneration.Internal.TemporaryStringValueGenerator>();
 
 							tb.Property<string>(nameof(FlagT<string>.Clave))
 								.IsUnicode(false)
