@@ -13,9 +13,11 @@ namespace Peltafen.Compliance.Tests
     {
         private const string Name = "compliance_tests_migrations";
 
-        // The tables that the chain changes, as an existing database of the platform has them.
+        // The tables that the chain changes, as an existing database of the platform has them,
+        // and an audit log that upgrade and rollback keep.
         private const string ExistingTables = @"
             CREATE TABLE ""AbpAuditLogs"" (""Id"" bigint PRIMARY KEY);
+            INSERT INTO ""AbpAuditLogs"" VALUES (1);
             CREATE TABLE ""SubscriptionPayments"" (""Id"" uuid PRIMARY KEY);
             CREATE TABLE ""InvoiceTransactions"" (
                 ""Id"" bigint PRIMARY KEY,
@@ -45,13 +47,14 @@ namespace Peltafen.Compliance.Tests
             context.Database.Migrate();
 
             Assert.Equal(27, context.Database.GetAppliedMigrations().Count());
-            Assert.Null(Single(context, $@"SELECT to_regclass('""AbpAuditLogs""')::text AS ""Value"""));
+            Assert.Equal("1", Single(context, $@"SELECT count(*)::text AS ""Value"" FROM ""AbpAuditLogs"""));
             AssertInvoiceTransactionsColumn(context, "YES", "r");
 
             context.GetService<IMigrator>().Migrate("Initial_Migration");
 
             Assert.Equal(new[] { "20170406083347_Initial_Migration" }, context.Database.GetAppliedMigrations());
             AssertInvoiceTransactionsColumn(context, "NO", "c");
+            Assert.Equal("1", Single(context, $@"SELECT count(*)::text AS ""Value"" FROM ""AbpAuditLogs"""));
         }
     }
 }
