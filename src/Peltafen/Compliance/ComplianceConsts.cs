@@ -2,7 +2,7 @@ namespace Peltafen.Compliance
 {
     public class ComplianceConsts
     {
-        public const int MaxFlagGrouderLength = 64;
+        public const int MaxFlagGroupLength = 64;
 
         public const int MaxFlagKeyLength = 128;
 

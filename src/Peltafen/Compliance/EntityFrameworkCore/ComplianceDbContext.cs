@@ -791,7 +791,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 							// can leave Grupo unset and still land in the right group.
 							tb.Property<string>(nameof(FlagT<string>.Grupo))
 								.IsUnicode(false)
-								.HasMaxLength(ComplianceConsts.MaxFlagGrouderLength)
+								.HasMaxLength(ComplianceConsts.MaxFlagGroupLength)
 								.HasDefaultValue(grupo)
 								.HasValueGenerator<Microsoft.EntityFrameworkCore.ValueGeneration.Internal.TemporaryStringValueGenerator>();
 
