@@ -829,7 +829,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 						// Renaming an enum member changes what gets written and leaves existing
 						// rows with names that no longer convert. Reordering members has no effect
 						// on stored data.
-						property.SetValueConverter(new Microsoft.EntityFrameworkCore.Storage.ValueConversion.EnumToStringConverter<RecordState>());
+						property.SetValueConverter(new EnumToStringConverter<RecordState>());
 					}
 				}
 			}
