@@ -418,7 +418,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			{
 				// Code has no tenant column in this index, so a code can appear only once across
 				// all tenants.
-				b.HasIndex(levels => new { levels.Code}).IsUnique();
+				b.HasIndex(e => new { e.Code}).IsUnique();
 			});
 
 			modelBuilder.Entity<OrganizationUnitUserPosition>(b =>
@@ -429,7 +429,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			modelBuilder.Entity<UserPosition>(b =>
 			{
 				// Description is unique across the whole table, with no tenant in the key.
-				b.HasIndex(levels => new { levels.Description}).IsUnique();
+				b.HasIndex(e => new { e.Description}).IsUnique();
 			});
 
 			modelBuilder.Entity<Level>(b =>
@@ -562,19 +562,19 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			modelBuilder.Entity<PersonControlRecord>(b =>
 			{
 				// A person can appear only once per batch number.
-				b.HasIndex(hsk => new { hsk.BatchNro, hsk.PersonId }).IsUnique();
+				b.HasIndex(x => new { x.BatchNro, x.PersonId }).IsUnique();
 			});
 
 			modelBuilder.Entity<ServiceUsage>(b =>
 			{
 				// This allows one usage row per year and month, with no tenant in the key. The
 				// CheckOne usage index below also includes TenantId.
-				b.HasIndex(hsk => new { hsk.Year, hsk.Month }).IsUnique();
+				b.HasIndex(x => new { x.Year, x.Month }).IsUnique();
 			});
 
 			modelBuilder.Entity<Tag>(b =>
 			{
-				b.HasIndex(b => new { b.Value }).IsUnique();
+				b.HasIndex(x => new { x.Value }).IsUnique();
 			});
 
 			#endregion
@@ -588,7 +588,7 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			modelBuilder.Entity<Numerator>(b =>
 			{
 				// Numerator names are unique, so each name refers to exactly one counter row.
-				b.HasIndex(descriptive => new { descriptive.Name }).IsUnique();
+				b.HasIndex(numerator => new { numerator.Name }).IsUnique();
 			});
 
 			#endregion
@@ -741,27 +741,27 @@ namespace Peltafen.Compliance.EntityFrameworkCore
 			modelBuilder.Entity<CheckOneBatchControlRecord>(b =>
 			{
 				// A person can appear only once per CheckOne batch number.
-				b.HasIndex(hsk => new { hsk.BatchNro, hsk.PersonId }).IsUnique();
+				b.HasIndex(x => new { x.BatchNro, x.PersonId }).IsUnique();
 			});
 
 			modelBuilder.Entity<CheckOneServiceUsage>(b =>
 			{
 				// One usage row is allowed per tenant, year and month. A second row for the same
 				// period fails on save.
-				b.HasIndex(hsk => new { hsk.Year, hsk.Month, hsk.TenantId }).IsUnique();
+				b.HasIndex(x => new { x.Year, x.Month, x.TenantId }).IsUnique();
 			});
 
 			modelBuilder.Entity<CheckOnePersonBatchControlRecord>(b =>
 			{
 				// A person can be linked to a given batch control record only once.
-				b.HasIndex(hsk => new { hsk.BatchControlRecordId, hsk.PersonId }).IsUnique();
+				b.HasIndex(x => new { x.BatchControlRecordId, x.PersonId }).IsUnique();
 			});
 
 			modelBuilder.Entity<CheckOneBatchControlConfigGrid>(b =>
 			{
 				// No uniqueness is set, so the index stays non-unique and a configuration may own
 				// many grid rows.
-				b.HasIndex(b => new { b.BatchControlConfigId });
+				b.HasIndex(x => new { x.BatchControlConfigId });
 			});
 			#endregion
 			// Runs after every entity is registered, because it rewrites table names across the
